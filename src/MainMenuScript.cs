@@ -22,6 +22,9 @@ public class MainMenuScript : MonoBehaviour {
 		Time.timeScale = 1;
 		
 		ExitDialog = GameObject.Find ("ExitDialog");
+		helpScreen = GameObject.Find ("HelpScreen");
+		ModeSelect = GameObject.Find ("ModeSelect");
+		RateUs = GameObject.Find ("RateUs");
 
 		isMainMenuEnable = true;
 		GameManager.Instance.IsFirstTime = false ;
