@@ -40,8 +40,8 @@ public class adsManager
     }
 
     /// <summary>
-    /// Call before the banner and interstitial methods, which use objects created here; the SDK is
-    /// initialized before any request is built.
+    /// Call before the banner, interstitial and rewarded video methods, which use objects created
+    /// here; the SDK is initialized before any request is built.
     /// </summary>
     public void intializeAllAds()
     {
@@ -49,6 +49,7 @@ public class adsManager
         MobileAds.Initialize(appId);
         RequestAdmob();
         RequestInterstitial();
+        RequestRewardBasedVideo();
         initializeAppLovin();
         requestAdcolony();
     }
@@ -82,6 +83,7 @@ public class adsManager
     private void RequestRewardBasedVideo()
     {
         string appUnitId = "YOUR_ADMOB_REWARDED_UNIT_ID";
+        Rewardedvideoad = RewardBasedVideoAd.Instance;
         AdRequest request = new AdRequest.Builder().Build();
         Rewardedvideoad.LoadAd(request, appUnitId);
 
