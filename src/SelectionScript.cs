@@ -47,7 +47,7 @@ public class SelectionScript : MonoBehaviour {
 		{
 			if (Input.GetKey(KeyCode.Escape))
 			{
-				Application.LoadLevel( 1 );
+				Application.LoadLevel( 0 );
 			}
 		}
 	}
