@@ -148,14 +148,14 @@ public class GameTests
 	}
 
 	[Fact]
-	public void NewScenePicksTrackAfterFiveSeconds()
+	public async Task NewScenePicksTrackAfterFiveSeconds()
 	{
 		GameManager.Instance.currentLevel = 1;
 		Play("RaceBtnUp");
 		Task frame = Task.Run(() => Program.Frame("NewScene 3"));
-		Assert.False(frame.Wait(4000));
+		Assert.NotSame(frame, await Task.WhenAny(frame, Task.Delay(4000)));
 		Assert.Equal(1, GameManager.Instance.currentLevel);
-		frame.Wait();
+		await frame;
 		Assert.Equal(3, GameManager.Instance.currentLevel);
 		Assert.Equal(2, Program.scene);
 	}
