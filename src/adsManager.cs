@@ -59,6 +59,8 @@ public class adsManager
     {
         Debug.Log("admob is shwoing");
         string appUnitId = "YOUR_ADMOB_BANNER_UNIT_ID";
+        if (banner != null)
+            banner.Destroy();
         banner = new BannerView(appUnitId, AdSize.Banner, AdPosition.Top);
 
         //request banner
@@ -72,8 +74,10 @@ public class adsManager
     {
         Debug.Log("admob interstitial is showing");
         string interstitialUnitId = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
-        // Each call replaces the stored interstitial, so only the latest request is checked by
-        // showAdmobIntertitial.
+        // Each call destroys and replaces the stored interstitial, so only the latest request is
+        // checked by showAdmobIntertitial.
+        if (interstitial != null)
+            interstitial.Destroy();
         interstitial = new InterstitialAd(interstitialUnitId);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);

@@ -53,6 +53,11 @@ namespace GoogleMobileAds.Api
 		{
 			Debug.Log("BannerView.Hide " + unitId);
 		}
+
+		public void Destroy()
+		{
+			Debug.Log("BannerView.Destroy " + unitId);
+		}
 	}
 
 	public class InterstitialAd
@@ -80,6 +85,12 @@ namespace GoogleMobileAds.Api
 		{
 			if (loaded)
 				Debug.Log("InterstitialAd.Show " + unitId);
+			loaded = false;
+		}
+
+		public void Destroy()
+		{
+			Debug.Log("InterstitialAd.Destroy " + unitId);
 			loaded = false;
 		}
 	}
