@@ -209,7 +209,8 @@ public class GameTests
 		AdColony.Configure("1.0", "none", new string[0]);
 		ads.showAdColony();
 		Assert.Equal(string.Join(Environment.NewLine, "BannerView.Hide YOUR_ADMOB_BANNER_UNIT_ID", "BannerView.Show YOUR_ADMOB_BANNER_UNIT_ID",
-			"InterstitialAd.Show YOUR_ADMOB_INTERSTITIAL_UNIT_ID", "admob interstitial is showing", "InterstitialAd.LoadAd YOUR_ADMOB_INTERSTITIAL_UNIT_ID",
+			"InterstitialAd.Show YOUR_ADMOB_INTERSTITIAL_UNIT_ID", "admob interstitial is showing",
+			"InterstitialAd.Destroy YOUR_ADMOB_INTERSTITIAL_UNIT_ID", "InterstitialAd.LoadAd YOUR_ADMOB_INTERSTITIAL_UNIT_ID",
 			"RewardBasedVideoAd.Show YOUR_ADMOB_REWARDED_UNIT_ID", "AppLovin.ShowInterstitial", "AdColony.ShowVideoAd YOUR_ADCOLONY_ZONE_ID",
 			"AdColony.Configure none", ""), output.ToString());
 	}
