@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using AdsSDK2Platform;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
