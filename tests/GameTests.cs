@@ -7,8 +7,9 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The jobs, run through the start as the program joins them. The scripts share static state, so
-/// all tests are in this one class and run one at a time; each begins on the main menu.
+/// What the three screens and the shared scripts do, played through the start (example/). The
+/// scripts share static state, so all tests are in this one class and run one at a time; each begins
+/// on the main menu.
 /// </summary>
 public class GameTests
 {
